@@ -1,0 +1,25 @@
+using System;
+
+namespace DatabaseEntity.dbKSP3
+{
+    /// <summary>
+    /// Contract mirrored by AlarmControlHistoryEntity; the property types must match.
+    /// </summary>
+    public interface IAlarmControlHistoryEntity : IBaseEntity
+    {
+        System.Guid ID { get; set; }
+        System.DateTime? CreateTime { get; set; }
+        System.Guid? IDDevice { get; set; }
+        /// <summary>
+        /// Non-nullable int, unlike CopyControlDevice.
+        /// </summary>
+        int CopyID { get; set; }
+        int CopyIDDevice { get; set; }
+        string CopyAlarmHigh { get; set; }
+        string CopyAlarmLow { get; set; }
+        string CopyAlarmAPS { get; set; }
+        int? CopyControlDevice { get; set; }
+        string CopyCalib { get; set; }
+        System.DateTime? Copydate_time { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+using System;
+
+namespace DatabaseEntity.dbKSP3
+{
+    /// <summary>
+    /// Contract for ConnectionHistoryEntity.
+    /// </summary>
+    public interface IConnectionHistoryEntity : IBaseEntity
+    {
+        System.Guid ID { get; set; }
+        System.DateTime? CreateTime { get; set; }
+        string Message { get; set; }
+        string CopyTimerConnect { get; set; }
+        string CopyModScan { get; set; }
+    }
+}
