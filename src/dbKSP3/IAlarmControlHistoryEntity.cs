@@ -5,7 +5,7 @@ namespace DatabaseEntity.dbKSP3
     /// <summary>
     /// Contract mirrored by AlarmControlHistoryEntity; the property types must match.
     /// </summary>
-    public interface IAlarmControlHistoryEntity : IBaseEntity
+    public interface IAlarmControlHistoryEntity : IDbKSP3Entity
     {
         System.Guid ID { get; set; }
         System.DateTime? CreateTime { get; set; }

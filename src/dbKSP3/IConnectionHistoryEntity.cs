@@ -5,7 +5,7 @@ namespace DatabaseEntity.dbKSP3
     /// <summary>
     /// Contract for ConnectionHistoryEntity.
     /// </summary>
-    public interface IConnectionHistoryEntity : IBaseEntity
+    public interface IConnectionHistoryEntity : IDbKSP3Entity
     {
         System.Guid ID { get; set; }
         System.DateTime? CreateTime { get; set; }

@@ -5,7 +5,7 @@ namespace DatabaseEntity.dbKSP3
     /// <summary>
     /// Contract for DetectorFormulaConfigEntity.
     /// </summary>
-    public interface IDetectorFormulaConfigEntity : IBaseEntity
+    public interface IDetectorFormulaConfigEntity : IDbKSP3Entity
     {
         System.Guid ID { get; set; }
         /// <summary>

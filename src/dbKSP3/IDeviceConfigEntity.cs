@@ -5,7 +5,7 @@ namespace DatabaseEntity.dbKSP3
     /// <summary>
     /// Contract for DeviceConfigEntity; keep the property list in step with the class.
     /// </summary>
-    public interface IDeviceConfigEntity : IBaseEntity
+    public interface IDeviceConfigEntity : IDbKSP3Entity
     {
         System.Guid ID { get; set; }
         System.DateTime? CreateTime { get; set; }

@@ -5,7 +5,7 @@ namespace DatabaseEntity.dbKSP3
     /// <summary>
     /// Contract for MeasureDataEntity; CopyID and CopyIDDevice are non-nullable.
     /// </summary>
-    public interface IMeasureDataEntity : IBaseEntity
+    public interface IMeasureDataEntity : IDbKSP3Entity
     {
         Guid ID { get; set; }
         DateTime? CreateTime { get; set; }
