@@ -7,7 +7,7 @@ namespace DatabaseEntity
     /// </summary>
     public interface IDbKSP3Entity : IBaseEntity
     {
-        System.Guid ID { get; set; }
-        System.DateTime? CreateTime { get; set; }
+        Guid ID { get; set; }
+        DateTime? CreateTime { get; set; }
     }
 }

@@ -7,9 +7,9 @@ namespace DatabaseEntity.dbKSP3
     /// </summary>
     public interface IAlarmControlHistoryEntity : IDbKSP3Entity
     {
-        System.Guid ID { get; set; }
-        System.DateTime? CreateTime { get; set; }
-        System.Guid? IDDevice { get; set; }
+        Guid ID { get; set; }
+        DateTime? CreateTime { get; set; }
+        Guid? IDDevice { get; set; }
         /// <summary>
         /// Non-nullable int, unlike CopyControlDevice.
         /// </summary>
@@ -20,6 +20,6 @@ namespace DatabaseEntity.dbKSP3
         string CopyAlarmAPS { get; set; }
         int? CopyControlDevice { get; set; }
         string CopyCalib { get; set; }
-        System.DateTime? Copydate_time { get; set; }
+        DateTime? Copydate_time { get; set; }
     }
 }

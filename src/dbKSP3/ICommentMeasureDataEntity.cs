@@ -7,17 +7,14 @@ namespace DatabaseEntity.dbKSP3
     /// </summary>
     public interface ICommentMeasureDataEntity : IBaseEntity
     {
-        System.Guid ID { get; set; }
-        System.DateTime? FromTime { get; set; }
-        System.DateTime? ToTime { get; set; }
+        Guid ID { get; set; }
+        DateTime? FromTime { get; set; }
+        DateTime? ToTime { get; set; }
         string Comment { get; set; }
         Guid? IDDevice { get; set; }
         string DevicePosition { get; set; }
-        System.DateTime? UpdateTime { get; set; }
-        /// <summary>
-        /// Same type as bool?, written in its long form.
-        /// </summary>
-        System.Nullable<bool> IsDelete { get; set; }
+        DateTime? UpdateTime { get; set; }
+        bool? IsDelete { get; set; }
         string CommentBy { get; set; }
     }
 }

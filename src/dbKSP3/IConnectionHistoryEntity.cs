@@ -7,8 +7,8 @@ namespace DatabaseEntity.dbKSP3
     /// </summary>
     public interface IConnectionHistoryEntity : IDbKSP3Entity
     {
-        System.Guid ID { get; set; }
-        System.DateTime? CreateTime { get; set; }
+        Guid ID { get; set; }
+        DateTime? CreateTime { get; set; }
         string Message { get; set; }
         string CopyTimerConnect { get; set; }
         string CopyModScan { get; set; }

@@ -14,8 +14,8 @@ namespace DatabaseEntity.dbKSP3
         /// </summary>
         byte? State { get; set; }
         string Range { get; set; }
-        System.DateTime? CreateTime { get; set; }
-        System.DateTime? UpdateTime { get; set; }
+        DateTime? CreateTime { get; set; }
+        DateTime? UpdateTime { get; set; }
         double? MinChart { get; set; }
         double? MaxChart { get; set; }
         int? MinValue { get; set; }

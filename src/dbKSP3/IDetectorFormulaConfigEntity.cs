@@ -7,7 +7,7 @@ namespace DatabaseEntity.dbKSP3
     /// </summary>
     public interface IDetectorFormulaConfigEntity : IDbKSP3Entity
     {
-        System.Guid ID { get; set; }
+        Guid ID { get; set; }
         /// <summary>
         /// IDDetector is a string, matching the string key of IDetectorConfigEntity.
         /// </summary>
@@ -17,8 +17,8 @@ namespace DatabaseEntity.dbKSP3
         int? ToValue { get; set; }
         byte? FormulaType { get; set; }
         string Comment { get; set; }
-        System.DateTime? CreateTime { get; set; }
-        System.DateTime? UpdateTime { get; set; }
+        DateTime? CreateTime { get; set; }
+        DateTime? UpdateTime { get; set; }
         byte? State { get; set; }
         byte? ChartType { get; set; }
     }

@@ -7,9 +7,9 @@ namespace DatabaseEntity.dbKSP3
     /// </summary>
     public interface IDeviceConfigEntity : IDbKSP3Entity
     {
-        System.Guid ID { get; set; }
-        System.DateTime? CreateTime { get; set; }
-        System.DateTime? UpdateTime { get; set; }
+        Guid ID { get; set; }
+        DateTime? CreateTime { get; set; }
+        DateTime? UpdateTime { get; set; }
         byte? State { get; set; }
         /// <summary>
         /// CopyID is nullable here, unlike the non-nullable CopyID on the history entities.
@@ -47,10 +47,7 @@ namespace DatabaseEntity.dbKSP3
         string DetectorDescription2 { get; set; }
         string DetectorDescription3 { get; set; }
         string DetectorDescription4 { get; set; }
-        /// <summary>
-        /// Nullable forms, equal to int? and bool? in the class.
-        /// </summary>
-        System.Nullable<int> TimeReader { get; set; }
-        System.Nullable<bool> IsOff { get; set; }
+        int? TimeReader { get; set; }
+        bool? IsOff { get; set; }
     }
 }

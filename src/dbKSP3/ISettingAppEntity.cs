@@ -10,6 +10,6 @@ namespace DatabaseEntity.dbKSP3
         string Key { get; set; }
         string Value { get; set; }
         string Metadata { get; set; }
-        System.DateTime? UpdateTime { get; set; }
+        DateTime? UpdateTime { get; set; }
     }
 }
