@@ -1,3 +1,4 @@
+using Dapper.Contrib.Extensions;
 using System;
 
 namespace DatabaseEntity.dbBridge
@@ -5,10 +6,10 @@ namespace DatabaseEntity.dbBridge
     /// <summary>
     /// Alarm and control line state per device in tblAlarm_CtrlLine.
     /// </summary>
-    [Dapper.Contrib.Extensions.Table("tblAlarm_CtrlLine")]
+    [Table("tblAlarm_CtrlLine")]
     public class AlarmCtrlLineEntity : IBaseEntity
     {
-        [Dapper.Contrib.Extensions.Key]
+        [Key]
         public virtual int id { get; set; }
         public virtual int idDevice { get; set; }
         /// <summary>

@@ -1,3 +1,4 @@
+using Dapper.Contrib.Extensions;
 using System;
 
 namespace DatabaseEntity.dbBridge
@@ -5,10 +6,10 @@ namespace DatabaseEntity.dbBridge
     /// <summary>
     /// Measurement rows for a device, keyed by an identity id.
     /// </summary>
-    [Dapper.Contrib.Extensions.Table("tblMeasure")]
+    [Table("tblMeasure")]
     public class MeasureEntity : IBaseEntity
     {
-        [Dapper.Contrib.Extensions.Key]
+        [Key]
         public virtual int id { get; set; }
         /// <summary>
         /// Plain int, so a missing device reads as 0, not null.
