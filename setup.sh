@@ -6,7 +6,11 @@ cd "$(dirname "$0")"
 if ! command -v pg_ctlcluster >/dev/null; then
     apt-get update -q && DEBIAN_FRONTEND=noninteractive apt-get install -y -q postgresql
 fi
-pg_ctlcluster 15 main start >/dev/null 2>&1 || pg_ctlcluster 15 main status >/dev/null
+if ! pg_isready -q; then
+    # A server killed with its machine leaves lock files behind, whose PID a new process may hold.
+    pgrep -x postgres >/dev/null || rm -f /var/run/postgresql/.s.PGSQL.5432.lock /var/lib/postgresql/15/main/postmaster.pid
+    pg_ctlcluster 15 main start
+fi
 export PGOPTIONS="-c client_min_messages=warning"
 as_postgres() { su postgres -c "psql -q -v ON_ERROR_STOP=1 $*"; }
 as_postgres "-c \"drop database if exists dbentity\""
